@@ -5,6 +5,7 @@ namespace Paketbote
 {
     static class Program
     {
+        public static Form frm_load;
         /// <summary>
         /// Der Haupteinstiegspunkt für die Anwendung.
         /// </summary>
@@ -15,7 +16,10 @@ namespace Paketbote
             // form is drawn with the old look.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frm_Start());
+            // The start form is kept in a static field so other forms can reach it after
+            // Application.Run has started.
+            frm_load = new frm_Start();
+            Application.Run(frm_load); 
         }
     }
 }

@@ -56,14 +56,15 @@ namespace Paketbote {
 
         protected override void OnMouseEnter(EventArgs e) {
             base.OnMouseEnter(e);
-            // No Invalidate here, so the hover border shows only on the next repaint, e.g. after a
-            // mouse down or up.
+            // Repaint at once, so the hover border shows and clears with the mouse.
             _hover = true;
+            Invalidate();
         }
 
         protected override void OnMouseLeave(EventArgs e) {
             base.OnMouseLeave(e);
             _hover = false;
+            Invalidate();
         }
 
         protected override void OnMouseDown(MouseEventArgs e) {
