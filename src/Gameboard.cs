@@ -690,7 +690,7 @@ namespace Paketbote
                         {
                             if (matrix[row, col].state == enum_state.moving)
                             {
-                                if (row == rows - 2)
+                                if (row == rows - 3)
                                 {
                                     make_new_package = true;
                                 }

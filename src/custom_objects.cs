@@ -140,6 +140,8 @@ namespace Paketbote {
                 var toggle = Checked ? new Rectangle(Width - h - 1, 0, h, h) : new Rectangle(0, 0, h, h);
                 e.Graphics.FillEllipse(Checked ? _elipse : _elipse, toggle);
             }
+            _background.Dispose();
+            _elipse.Dispose();
         }
     }
 }

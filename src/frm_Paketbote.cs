@@ -43,7 +43,8 @@ namespace Paketbote
             //Graphics
             brush_white = new SolidBrush(Color.White);
             brush_green = new SolidBrush(Color.Green);
-            brush_pkg = new TextureBrush(Paketbote.Properties.Resources.icon_pkg);
+            using (Bitmap icon_pkg = Paketbote.Properties.Resources.icon_pkg)
+                brush_pkg = new TextureBrush(icon_pkg);
             //Timer
             timer_1.Interval = speed;
             timer_2.Interval = speed;
@@ -292,6 +293,8 @@ namespace Paketbote
             // which enables pausing.
             spawn_Package_RND();
             initialized = true;
+            tsm_pause.Text = "Pausieren";
+            tsm_pause.Image = Paketbote.Properties.Resources.icon_pause;
         }
 
         //Button_Pause/Resume
@@ -503,6 +506,9 @@ namespace Paketbote
                 timer_2.Stop();     
             } 
             form_Graphics.Dispose();
+            brush_white.Dispose();
+            brush_green.Dispose();
+            brush_pkg.Dispose();
             // Closing the window any other way leaves quit true (it is set in the constructor),
             // which ends the application.
             if(quit == true)

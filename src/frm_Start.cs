@@ -264,7 +264,8 @@ namespace Paketbote
         {
             // Separator line under the player area, 5 px thick at y 450, just above the settings
             // section.
-            e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(64, 64, 64)), 5), new Point(0, 450), new Point(this.Width, 450));
+            using (Pen pen_line = new Pen(Color.FromArgb(64, 64, 64), 5))
+                e.Graphics.DrawLine(pen_line, new Point(0, 450), new Point(this.Width, 450));
         }
 
         private void pb_sp_MouseEnter(object sender, EventArgs e)
