@@ -129,16 +129,16 @@ namespace Paketbote {
             using (var path = new GraphicsPath()) {
                 // Padding.All is the inset of the track; with the default 6 and a height of 30 the
                 // track arcs are 18 px across.
-                int patch = Padding.All;
-                int h = Height - patch * 2;
-                path.AddArc(patch, patch, h, h, 90, 180);
-                path.AddArc(Width - h - patch, patch, h, h, -90, 180);
+                int inset = Padding.All;
+                int h = Height - inset * 2;
+                path.AddArc(inset, inset, h, h, 90, 180);
+                path.AddArc(Width - h - inset, inset, h, h, -90, 180);
                 path.CloseFigure();
-                e.Graphics.FillPath(Checked ? _background : _background, path);
+                e.Graphics.FillPath(_background, path);
                 //Toggle
                 h = Height - 1;
                 var toggle = Checked ? new Rectangle(Width - h - 1, 0, h, h) : new Rectangle(0, 0, h, h);
-                e.Graphics.FillEllipse(Checked ? _elipse : _elipse, toggle);
+                e.Graphics.FillEllipse(_elipse, toggle);
             }
             _background.Dispose();
             _elipse.Dispose();

@@ -129,14 +129,10 @@ namespace Paketbote
             // that is 2..7, which keeps the spawn two columns clear of each edge. It needs cols >=
             // 5, otherwise Next throws.
             int col = rnd.Next(2, gb.cols - 2);
+            spawn.col = col;
             // Values 2..8 are cast straight to enum_type, so the enum must define those seven
             // values or an undefined type will reach spawn_Package.
-            int rnd_if = rnd.Next(2, 9);
-            enum_type type = enum_type.T;
-            // This overwrites the T default from the line above, so T only documents the type.
-            type = (enum_type)rnd_if;
-            spawn.col = col;
-            spawn.type = type;
+            spawn.type = (enum_type)rnd.Next(2, 9);
             return spawn;
         }
 
